@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TileMaker.Example
+{
+    /// <summary>
+    /// Shows each job of the library on an image, a folder and an angle given on the command line.
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            if (args.Length < 3)
+            {
+                Console.WriteLine("Usage: TileMaker.Example.exe <image> <folder> <angle in degrees>");
+                return;
+            }
+
+            using (Image image = Image.FromFile(args[0]))
+            {
+                Console.WriteLine("Pixel format: " + Miscallenous.PixelFormatFancy(image.PixelFormat));
+                Console.WriteLine("Width " + image.Width + ": power of two " + Miscallenous.IsPowerOfTwo((ulong)image.Width)
+                    + ", divisible by 512 " + Miscallenous.DividibleBy512((ulong)image.Width));
+                Console.WriteLine("Height " + image.Height + ": power of two " + Miscallenous.IsPowerOfTwo((ulong)image.Height)
+                    + ", divisible by 512 " + Miscallenous.DividibleBy512((ulong)image.Height));
+            }
+
+            Console.WriteLine("Folder size: " + Miscallenous.GetDirectorySize(args[1]) + " bytes");
+            Console.WriteLine("New ID: " + UniqueID.GetNewID());
+
+            // The label shows the image's file name, rotated by the angle given
+            Form form = new Form { Text = "TileMaker example", Width = 400, Height = 400 };
+            form.Controls.Add(new VerticalLabel { NewText = Path.GetFileName(args[0]), RotateAngle = int.Parse(args[2]) });
+            Application.Run(form);
+        }
+    }
+}

@@ -22,10 +22,8 @@ namespace TileMaker.Example
             using (Image image = Image.FromFile(args[0]))
             {
                 Console.WriteLine("Pixel format: " + Miscallenous.PixelFormatFancy(image.PixelFormat));
-                Console.WriteLine("Width " + image.Width + ": power of two " + Miscallenous.IsPowerOfTwo((ulong)image.Width)
-                    + ", divisible by 512 " + Miscallenous.DividibleBy512((ulong)image.Width));
-                Console.WriteLine("Height " + image.Height + ": power of two " + Miscallenous.IsPowerOfTwo((ulong)image.Height)
-                    + ", divisible by 512 " + Miscallenous.DividibleBy512((ulong)image.Height));
+                PrintSide("Width", image.Width);
+                PrintSide("Height", image.Height);
             }
 
             Console.WriteLine("Folder size: " + Miscallenous.GetDirectorySize(args[1]) + " bytes");
@@ -35,6 +33,13 @@ namespace TileMaker.Example
             Form form = new Form { Text = "TileMaker example", Width = 400, Height = 400 };
             form.Controls.Add(new VerticalLabel { NewText = Path.GetFileName(args[0]), RotateAngle = int.Parse(args[2]) });
             Application.Run(form);
+        }
+
+        // Prints whether one side of the image is a power of two and divisible by 512
+        static void PrintSide(string name, int length)
+        {
+            Console.WriteLine(name + " " + length + ": power of two " + Miscallenous.IsPowerOfTwo((ulong)length)
+                + ", divisible by 512 " + Miscallenous.DividibleBy512((ulong)length));
         }
     }
 }

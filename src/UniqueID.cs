@@ -27,6 +27,7 @@ namespace TileMaker
 
             // Compute MD5 hash
             byte[] dataHash = hasher.ComputeHash(dataBase);
+            hasher.Dispose();
 
             // String builder to construct the new string as whole
             StringBuilder builder = new StringBuilder();

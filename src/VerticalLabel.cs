@@ -118,6 +118,7 @@ namespace TileMaker
 
             // Draw your text
             e.Graphics.DrawString(NewText, Font, bru, 0, 0);
+            bru.Dispose();
 
             // Raise the paint event
             base.OnPaint(e);

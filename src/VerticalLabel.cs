@@ -85,30 +85,29 @@ namespace TileMaker
             int w = (int)Math.Ceiling(txt.Height * Math.Cos(rad));
 
             // We need to fit both counter clockwise and clockwise rotated texts
-            int p = Math.Abs(x)+Math.Abs(y);
-            // p and q are the rotated box's width and height; the absolute values keep them
-            // positive in every quadrant.
-            int q = Math.Abs(z)+Math.Abs(w);
+            int boxWidth = Math.Abs(x)+Math.Abs(y);
+            // The absolute values keep the rotated box's sides positive in every quadrant.
+            int boxHeight = Math.Abs(z)+Math.Abs(w);
 
             // Finally we need to know how much space we actually need
-            Width = p;
+            Width = boxWidth;
             // At 0 degrees the control is exactly text width by text height.
-            Height = q;
+            Height = boxHeight;
 
             // Qudrantal text output fitting
-            int n = (mod360 >= 0   && mod360 < 90)  ? 1 :
-                    (mod360 >= 90  && mod360 < 180) ? 2 :
-                    (mod360 >= 180 && mod360 < 270) ? 3 :
-                    (mod360 >= 270 && mod360 < 360) ? 4 : 0;
-            // mod360 is always in 0..359, so n is always 1 to 4 and the trailing 0 is never
-            // chosen.
+            int quadrant = (mod360 >= 0   && mod360 < 90)  ? 1 :
+                           (mod360 >= 90  && mod360 < 180) ? 2 :
+                           (mod360 >= 180 && mod360 < 270) ? 3 :
+                           (mod360 >= 270 && mod360 < 360) ? 4 : 0;
+            // mod360 is always in 0..359, so quadrant is always 1 to 4 and the trailing 0 is
+            // never chosen.
             int dx = 0, dy = 0;
 
             // Select the corrrect z-type adjustment for x
-            if (n == 1) { dx = Math.Abs(x); } else
-            if (n == 2) { dx = p;           dy = Math.Abs(w);   } else
-            if (n == 3) { dx = Math.Abs(y); dy = q;             } else
-            if (n == 4) { dy = Math.Abs(z); }
+            if (quadrant == 1) { dx = Math.Abs(x); } else
+            if (quadrant == 2) { dx = boxWidth;    dy = Math.Abs(w);   } else
+            if (quadrant == 3) { dx = Math.Abs(y); dy = boxHeight;     } else
+            if (quadrant == 4) { dy = Math.Abs(z); }
 
             // Adjust coordinate space
             e.Graphics.TranslateTransform(dx, dy);
